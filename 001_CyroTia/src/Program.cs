@@ -1,0 +1,22 @@
+using System;
+using System.Windows.Forms;
+
+namespace CyroTia
+{
+    static class Program
+    {
+        /// <summary>
+        /// Gripper setting application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            // Both calls must run before the first window is created, so they come before
+            // Application.Run.
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new Form1());
+        }
+
+    }
+}

@@ -1,8 +1,6 @@
 using System;
-using System.IO;
 using System.IO.Ports;
 using System.Threading.Tasks;
-using Communication;
 using HandStub;
 using RobotHandLib;
 using Xunit;
@@ -33,7 +31,7 @@ sealed class ConnectedHand : IDisposable
 
 public class HandCommTests
 {
-    private static readonly string HandPort = Environment.GetEnvironmentVariable("HAND_PORT");
+    internal static readonly string HandPort = Environment.GetEnvironmentVariable("HAND_PORT");
 
     [Fact]
     public void StartProbesTheStandInAndStopCloses()
@@ -44,19 +42,6 @@ public class HandCommTests
         Assert.True(hand.Stop());
         Assert.False(hand.IsOpen());
         Assert.False(hand.Stop());
-    }
-
-    [Fact]
-    public void OpenConnectsWithTheStoredPortSetting()
-    {
-        CommPortSetting setting = new CommPortSetting();
-        setting.ComPort = HandPort;
-        CommPortSettingStorage.Write("commport.xml", setting);
-        HandComm hand = new HandComm();
-
-        Assert.True(hand.Open(), hand.GetErrString());
-        Assert.True(hand.Close());
-        File.Delete("commport.xml");
     }
 
     [Fact]

@@ -15,6 +15,7 @@ namespace CyroTia
             // Application.Run.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            AppDomain.CurrentDomain.UnhandledException += Communication.Devices.SafeSerialPort.Application_UnhandledException;
             Application.Run(new Form1());
         }
 

@@ -9,7 +9,7 @@ here=$(cd "$(dirname "$0")" && pwd)
 
 mkdir -p "$here/bin"
 gcc -shared -fPIC -o "$here/bin/ptyshim.so" "$here/ptyshim.c" -ldl
-dotnet build "$here/HandStub/HandStub.csproj" -nologo -v q -nodeReuse:false >/dev/null
+build=$(dotnet build "$here/HandStub/HandStub.csproj" -nologo -v q -nodeReuse:false 2>&1) || { echo "$build"; exit 1; }
 
 export HAND_PORT=$(realpath -m "${HAND_PORT:-./COM4}")
 dir=$(mktemp -d)

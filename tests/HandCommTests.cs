@@ -144,6 +144,24 @@ public class HandCommTests
     }
 
     [Fact]
+    public void DebugAndInspectionRegistersRoundTrip()
+    {
+        using (ConnectedHand c = new ConnectedHand())
+        {
+            Assert.True(c.Hand.debug_SetForceSpeed(100000, 2000, -3));
+            Assert.Equal(unchecked((short)0x86A0), c.Slave.Holding[0x3173]);
+            ForceSpeedValues speed = c.Hand.debug_GetForceSpeed();
+            Assert.Equal(new[] { 1, 100000, 2000, -3 }, new[] { speed.enable, speed.speedPps, speed.accelRate, speed.decelRate });
+
+            c.Slave.Holding[0x3811] = 0xFF;
+            c.Slave.Holding[0x3812] = 1;
+            Assert.Equal(-1, c.Hand.inspec_GetInputStatus(1));
+            Assert.Equal(1, c.Hand.inspec_GetInputStatus(2));
+            Assert.False(c.Hand.debug_SetMotorGain("unknown", new PidGain()));
+        }
+    }
+
+    [Fact]
     public void ExceptionRepliesAndClosedPortsFail()
     {
         using (ConnectedHand c = new ConnectedHand())

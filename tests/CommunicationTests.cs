@@ -1,9 +1,12 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.IO.Ports;
+using System.Reflection;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using Communication;
 using Communication.Devices;
 using LogViewer;
@@ -40,6 +43,37 @@ public class CommunicationTests
             device.Close();
             Assert.False(device.IsOpen);
             Assert.False(states[1].Connection);
+        }
+    }
+
+    [Fact]
+    public void LoopBackDropsTheEchoWithoutWaitingForMore()
+    {
+        using (PtyPair pty = new PtyPair())
+        using (SerialPort other = new SerialPort(pty.Other, 115200))
+        using (SerialPortDevice device = new SerialPortDevice(pty.Program, 115200, true))
+        {
+            List<byte[]> received = new List<byte[]>();
+            device.DataReceived += e => received.Add(e.Data);
+            other.ReadTimeout = 2000;
+            other.Open();
+            Assert.True(device.Open());
+            // Mono never raises SerialPort.DataReceived, so the test calls the handler itself.
+            MethodInfo handler = typeof(SerialPortDevice).GetMethod("mSerialPort_DataReceived", BindingFlags.NonPublic | BindingFlags.Instance);
+            Action receive = () => handler.Invoke(device, new object[] { null, null });
+
+            device.Write(new byte[] { 1, 2, 3 });
+            byte[] echo = new byte[3];
+            for (int n = 0; n < 3; n += other.Read(echo, n, 3 - n)) { }
+            other.Write(echo, 0, 3);
+            for (int i = 0; i < 100 && device.GetInBuffSize() < 3; i++) Thread.Sleep(20);
+            Assert.True(Task.Run(receive).Wait(2000), "the receive handler waits for more than the echo");
+            Assert.Empty(received);
+
+            other.Write(new byte[] { 4, 5 }, 0, 2);
+            for (int i = 0; i < 100 && device.GetInBuffSize() < 2; i++) Thread.Sleep(20);
+            receive();
+            Assert.Equal(new byte[] { 4, 5 }, Assert.Single(received));
         }
     }
 

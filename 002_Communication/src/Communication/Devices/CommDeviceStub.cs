@@ -33,7 +33,7 @@ namespace Communication.Devices
         return;
       }
       mIsOpen = false;
-      if (CommStateChanged != null) CommStateChanged(new CommStateChangedEventArgs("LogTranslator", false));
+      if (CommStateChanged != null) CommStateChanged(new CommStateChangedEventArgs("CommDeviceStub", false));
     }
 
     public bool IsOpen

@@ -128,14 +128,18 @@ namespace Communication.Devices
       if (_LoopBack == true && mLoopBackBytes != 0)
       {
         // 受信量がループバック分を満たしていない
-        if (mSerialPort.BytesToRead < mLoopBackBytes)
+        if (bytes < mLoopBackBytes)
         {
           return;
         }
-        // Drops the echo into the front of data; the Read below then asks for the full earlier
-        // count and may block until that many bytes arrive.
+        // Drops the echo into the front of data; the Read below asks only for the bytes after it.
         mSerialPort.Read(data, 0, mLoopBackBytes);
+        bytes -= mLoopBackBytes;
         mLoopBackBytes = 0;
+        if (bytes == 0)
+        {
+          return;
+        }
       }
       try
       {

@@ -179,6 +179,7 @@ public class HandCommTests
         Assert.False(closed.SetServoOn(true));
         Assert.Equal(short.MinValue, closed.GetSlaveID());
         Assert.Null(closed.GetPointParam(0));
+        Assert.False(closed.SetPointParam(0, new PointParam()));
         Assert.Equal(UInt32.MaxValue, closed.GetAlarm());
     }
 

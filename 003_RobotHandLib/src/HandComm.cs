@@ -170,7 +170,7 @@ namespace RobotHandLib
         /// <param name="pos">手先位置指令 (0-1000)[ﾊﾟｰﾐﾙ]</param>
         /// <param name="power">目標推力[パーミル]</param>
         /// <param name="speed">出力最大速度+方向[パーミル]</param>
-        public void Move(int pos, int power, int speed)
+        public bool Move(int pos, int power, int speed)
         {
             short[] data = new short[4];
             data[0] = (short)pos;
@@ -178,8 +178,7 @@ namespace RobotHandLib
             data[2] = (short)speed;
             data[3] = (short)1;
 
-            // The write result is discarded, so a failed Move cannot be detected from this call.
-            WriteRegister(ID, 0, 4, data);
+            return WriteRegister(ID, 0, 4, data);
         }
         #endregion 1.2.
 
@@ -1399,8 +1398,10 @@ namespace RobotHandLib
             short[] data = p.ToModbusArray();
             UInt16 start = 0x1000;
             start += (UInt16)(num * 0x100);
-            // The write result is not checked.
-            WriteMultipleRegister(ID, start, (UInt16)data.Length, data);
+            if (!WriteMultipleRegister(ID, start, (UInt16)data.Length, data))
+            {
+                return false;
+            }
 
             return true;
         }

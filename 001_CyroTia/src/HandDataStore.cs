@@ -29,104 +29,110 @@ namespace CyroTia
             PointTable table = new PointTable();
             // Must match the encoding used by WriteCsvFile so a saved file reads back the same.
             Encoding encode = Encoding.GetEncoding("Shift_JIS");
-            StreamReader sr = new StreamReader(filePath, encode);
-            //Read title
-            string line = sr.ReadLine();
-            char[] seps = new char[] { ',' };
-            string[] elems = line.Split(seps);
-
-
-            int paramValue = 0;
-            //Read Each point param
-            for (byte row = 0; row < RobotHandLib.Definitions.PointParamCount; row++)
+            using (StreamReader sr = new StreamReader(filePath, encode))
             {
-                line = sr.ReadLine();
-                // A file with fewer point rows stops here, and the remaining rows keep the
-                // defaults from the PointTable constructor.
-                if (line == null)
+                //Read title
+                string line = sr.ReadLine();
+                char[] seps = new char[] { ',' };
+                string[] elems = line.Split(seps);
+
+
+                int paramValue = 0;
+                //Read Each point param
+                for (byte row = 0; row < RobotHandLib.Definitions.PointParamCount; row++)
                 {
-                    break;
-                }
-                elems = line.Split(seps);
-                paramValue = 0;
-                short[] param =new short[ PointParam.PARAMS];
-                for (byte col = 0; col < PointParam.PARAMS; col++)
-                {
-                    // Column 0 holds the row index written by WriteCsvFile, so parameters start at
-                    // column 1. A cell that fails to parse stays 0.
-                    if (int.TryParse(elems[col + 1], out paramValue))
+                    line = sr.ReadLine();
+                    // A file with fewer point rows stops here, and the remaining rows keep the
+                    // defaults from the PointTable constructor.
+                    if (line == null)
                     {
-                        // The cast keeps only the low 16 bits, e.g. 70000 becomes 4464.
-                        param[col] = (short)paramValue;
+                        break;
                     }
+                    elems = line.Split(seps);
+                    paramValue = 0;
+                    short[] param =new short[ PointParam.PARAMS];
+                    for (byte col = 0; col < PointParam.PARAMS; col++)
+                    {
+                        // Column 0 holds the row index written by WriteCsvFile, so parameters start at
+                        // column 1. A cell that fails to parse stays 0.
+                        if (int.TryParse(elems[col + 1], out paramValue))
+                        {
+                            // The cast keeps only the low 16 bits, e.g. 70000 becomes 4464.
+                            param[col] = (short)paramValue;
+                        }
+                    }
+
+                    PointParam pac = new RobotHandLib.PointParam();
+                    pac.ReflectParamFromModbusParam(row, param);
+                    table.List[row] = pac;
+
                 }
 
-                PointParam pac = new RobotHandLib.PointParam();
-                pac.ReflectParamFromModbusParam(row, param);
-                table.List[row] = pac;
+                pacTable = table;
 
-            }
-
-            pacTable = table;
-
-            // Skips the blank separator line that WriteCsvFile puts before the properties block.
-            line = sr.ReadLine();//Line space
+                // Skips the blank separator line that WriteCsvFile puts before the properties block.
+                line = sr.ReadLine();//Line space
            
-            //Read HandProperties
-            line = sr.ReadLine();//Title
-            // When the file ends after the point rows, pacTable is returned but prop stays null.
-            if (line!=null)
-            {
+                //Read HandProperties
+                line = sr.ReadLine();//Title
+                // When the file ends after the point rows, pacTable is returned but prop stays null.
+                if (line!=null)
+                {
 
-                // Any field that fails to parse keeps its constructor default.
-                HandProperties TempProp = new HandProperties();
+                    // Any field that fails to parse keeps its constructor default.
+                    HandProperties TempProp = new HandProperties();
                
-                line = sr.ReadLine();//Values
+                    line = sr.ReadLine();//Values
+                    // A file that ends after the title keeps the defaults.
+                    if (line != null)
+                    {
 
-                elems = line.Split(seps);
+                        elems = line.Split(seps);
 
-                // Column order must match the header written by WriteCsvFile. The enum cast does
-                // not check range, so an unknown number is stored as is.
-                if (int.TryParse(elems[0], out paramValue))
-                {
-                    TempProp.Baudrate = (HandProperties.baudRate)paramValue;
-                    System.Console.WriteLine(paramValue);
-                    System.Console.WriteLine(TempProp.Baudrate);
-                }
-                if (int.TryParse(elems[1], out paramValue))
-                {
-                    TempProp.Slaveid = (HandProperties.slaveId)paramValue;
-                }
-                if (int.TryParse(elems[2], out paramValue))
-                {
-                    TempProp.Terminal = (HandProperties.terminal)paramValue;
-                }
-                if (int.TryParse(elems[3], out paramValue))
-                {
-                    TempProp.Inputport1 = (HandProperties.InputPort)paramValue;
-                }
-                if (int.TryParse(elems[4], out paramValue))
-                {
-                    TempProp.Inputport2 = (HandProperties.InputPort)paramValue;
-                }
-                if (int.TryParse(elems[5], out paramValue))
-                {
-                    TempProp.IOport3 = (HandProperties.IOPort)paramValue;
-                }
-                if (int.TryParse(elems[6], out paramValue))
-                {
-                    TempProp.IOport4 = (HandProperties.IOPort)paramValue;
-                }
-                if (int.TryParse(elems[7], out paramValue))
-                {
-                    TempProp.EcoMode = (HandProperties.Option)paramValue;
-                }
+                        // Column order must match the header written by WriteCsvFile. The enum cast does
+                        // not check range, so an unknown number is stored as is.
+                        if (int.TryParse(elems[0], out paramValue))
+                        {
+                            TempProp.Baudrate = (HandProperties.baudRate)paramValue;
+                            System.Console.WriteLine(paramValue);
+                            System.Console.WriteLine(TempProp.Baudrate);
+                        }
+                        if (int.TryParse(elems[1], out paramValue))
+                        {
+                            TempProp.Slaveid = (HandProperties.slaveId)paramValue;
+                        }
+                        if (int.TryParse(elems[2], out paramValue))
+                        {
+                            TempProp.Terminal = (HandProperties.terminal)paramValue;
+                        }
+                        if (int.TryParse(elems[3], out paramValue))
+                        {
+                            TempProp.Inputport1 = (HandProperties.InputPort)paramValue;
+                        }
+                        if (int.TryParse(elems[4], out paramValue))
+                        {
+                            TempProp.Inputport2 = (HandProperties.InputPort)paramValue;
+                        }
+                        if (int.TryParse(elems[5], out paramValue))
+                        {
+                            TempProp.IOport3 = (HandProperties.IOPort)paramValue;
+                        }
+                        if (int.TryParse(elems[6], out paramValue))
+                        {
+                            TempProp.IOport4 = (HandProperties.IOPort)paramValue;
+                        }
+                        if (int.TryParse(elems[7], out paramValue))
+                        {
+                            TempProp.EcoMode = (HandProperties.Option)paramValue;
+                        }
+                    }
 
-                prop = TempProp;
+                    prop = TempProp;
 
 
+                }
+                sr.Close();
             }
-            sr.Close();
         }
 
         /// <summary>

@@ -57,7 +57,7 @@ namespace RobotHandLib
             }
 
             short[] rxData = new short[1];
-            UInt16 start = 256; //!< slave ID
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_SLAVE_ID;
             UInt16 length = 1;
 
             // The value read is thrown away; the read is only a check that the slave answers. A
@@ -176,7 +176,7 @@ namespace RobotHandLib
             data[0] = (short)pos;
             data[1] = (short)power;
             data[2] = (short)speed;
-            data[3] = (short)1;
+            data[3] = 1;
 
             return WriteRegister(ID, 0, 4, data);
         }
@@ -189,7 +189,7 @@ namespace RobotHandLib
         public void SetBootLoader()
         {
             short[] data = new short[1];
-            UInt16 start = 0xA5A5;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_BOOT_LOADER2;
             data[0] = 0;
 
             WriteRegister(ID, start, 1, data);
@@ -201,7 +201,7 @@ namespace RobotHandLib
         public void SetSystemReset()
         {
             short[] data = new short[1];
-            UInt16 start = 0xA55A;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_SYSTEM_RESET;
             data[0] = 0;
 
             WriteRegister(ID, start, 1, data);
@@ -214,8 +214,8 @@ namespace RobotHandLib
         public bool SetServoOn(bool isOn)
         {
             short[] data = new short[1];
-            UInt16 start = 0x0010;  //!< サーボＯｎ処理レジ
-            int add = (!isOn ? 0x0000 : 0x0080);
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_OPERATION;  //!< サーボＯｎ処理レジ
+            int add = (!isOn ? HandOperationCode.ServoFree : HandOperationCode.ServoHold);
             data[0] = (short)add;
 
             return WriteSingleRegister(ID, start, 1, data);
@@ -227,8 +227,8 @@ namespace RobotHandLib
         public bool SetStartHome()
         {
             short[] data = new short[1];
-            UInt16 start = 0x0010;  //!< サーボＯｎ処理レジ
-            int add = 0x00C0;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_OPERATION;  //!< サーボＯｎ処理レジ
+            int add = HandOperationCode.HomeReturn;
             data[0] = (short)add;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
@@ -241,8 +241,8 @@ namespace RobotHandLib
         public bool SetStartHandDrive(int num)
         {
             short[] data = new short[1];
-            UInt16 start = 0x0010;  //!< サーボＯｎ処理レジ
-            int add = 0x0090 + num;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_OPERATION;  //!< サーボＯｎ処理レジ
+            int add = HandOperationCode.StartHand00 + num;
             data[0] = (short)add;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
@@ -254,8 +254,8 @@ namespace RobotHandLib
         public bool SetStopHandDrive()
         {
             short[] data = new short[1];
-            UInt16 start = 0x0010;  //!< サーボＯｎ処理レジ
-            int add = 0x00A0;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_OPERATION;  //!< サーボＯｎ処理レジ
+            int add = HandOperationCode.Stop;
             data[0] = (short)add;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
@@ -268,7 +268,7 @@ namespace RobotHandLib
         public bool SelectTeachingMotion(bool ena)
         {
             short[] data = new short[1];
-            UInt16 start = 0x0010;  //!< サーボＯｎ処理レジ
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_OPERATION;  //!< サーボＯｎ処理レジ
             int add = 0x00D0;
             if (ena)
             {
@@ -286,7 +286,7 @@ namespace RobotHandLib
         public bool StorePositionDirectTeach(short num)
         {
             short[] data = new short[1];
-            UInt16 start = 0x0020;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_POSITION_TEACHING;
             data[0] = num;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
@@ -298,7 +298,7 @@ namespace RobotHandLib
         public bool SaveMemory(short id)
         {
             short[] data = new short[1];
-            UInt16 start = 0x0050;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_EEPROM;
             data[0] = id;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
@@ -311,7 +311,7 @@ namespace RobotHandLib
         public bool RemoveProtectData(short code)
         {
             short[] data = new short[1];
-            UInt16 start = 0x0060;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_UNPROTECT_DATA;
             data[0] = code;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
@@ -328,7 +328,7 @@ namespace RobotHandLib
         public bool SetSlaveID(short id)
         {
             short[] data = new short[1];
-            UInt16 start = 0x0100;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_SLAVE_ID;
             data[0] = id;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
@@ -341,7 +341,7 @@ namespace RobotHandLib
         {
             short id = short.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x0100;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_SLAVE_ID;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 id = data[0];
@@ -357,7 +357,7 @@ namespace RobotHandLib
         public bool SetBaudrateID(short id)
         {
             short[] data = new short[1];
-            UInt16 start = 0x0101;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_BAUDRATE;
             data[0] = id;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
@@ -370,7 +370,7 @@ namespace RobotHandLib
         {
             short id = short.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x0101;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_BAUDRATE;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 id = data[0];
@@ -386,7 +386,7 @@ namespace RobotHandLib
         public bool SetTerminalRegistorOn(short onOff)
         {
             short[] data = new short[1];
-            UInt16 start = 0x0102;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_TERMINATE_REGISTOR;
             data[0] = onOff;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
@@ -399,7 +399,7 @@ namespace RobotHandLib
         {
             short ret = short.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x0102;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_TERMINATE_REGISTOR;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = data[0];
@@ -416,7 +416,7 @@ namespace RobotHandLib
             trq = short.MinValue;
             spd = short.MinValue;
             short[] data = new short[2];
-            UInt16 start = 0x0103;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_LIMIT_PERMILL_CURRENT;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 trq = data[0];
@@ -432,7 +432,7 @@ namespace RobotHandLib
         public bool SetSystemTorqueLimit(short permill)
         {
             short[] data = new short[1];
-            UInt16 start = 0x0103;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_LIMIT_PERMILL_CURRENT;
             data[0] = permill;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
@@ -445,7 +445,7 @@ namespace RobotHandLib
         {
             short perm = short.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x0103;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_LIMIT_PERMILL_CURRENT;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 perm = data[0];
@@ -459,7 +459,7 @@ namespace RobotHandLib
         public bool SetSystemSpeedLimit(short permill)
         {
             short[] data = new short[1];
-            UInt16 start = 0x0104;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_LIMIT_PERMILL_SPEED;
             data[0] = permill;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
@@ -472,7 +472,7 @@ namespace RobotHandLib
         {
             short perm = short.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x0104;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_LIMIT_PERMILL_SPEED;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 perm = data[0];
@@ -488,7 +488,7 @@ namespace RobotHandLib
         public bool SetHomePositionOffset(short permill)
         {
             short[] data = new short[1];
-            UInt16 start = 0x0105;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_OFFSET_HOME_POS;
             data[0] = permill;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
@@ -501,7 +501,7 @@ namespace RobotHandLib
         {
             short perm = short.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x0105;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_OFFSET_HOME_POS;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 perm = data[0];
@@ -517,7 +517,7 @@ namespace RobotHandLib
         public bool SetPowerOnHomeReturnEnable(short onOff)
         {
             short[] data = new short[1];
-            UInt16 start = 0x0106;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_POWER_ON_HOME_RETURN;
             data[0] = onOff;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
@@ -530,7 +530,7 @@ namespace RobotHandLib
         {
             short perm = short.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x0106;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_POWER_ON_HOME_RETURN;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 perm = data[0];
@@ -547,7 +547,7 @@ namespace RobotHandLib
         public bool SetPortFuncInfo(UInt16 port, short id)
         {
             short[] data = new short[1];
-            UInt16 start = (UInt16)0x0107;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_FUNCTION_PORT1;
             if (port < 1 || port > 4)
             {
                 return false;
@@ -565,7 +565,7 @@ namespace RobotHandLib
         {
             PortFunctionInfo ret = new PortFunctionInfo();
             short[] data = new short[4];
-            UInt16 start = 0x0107;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_FUNCTION_PORT1;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret.dio1 = data[0];
@@ -581,10 +581,10 @@ namespace RobotHandLib
         {
             short ret = short.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x0000 + 0x0100;
-            UInt16 magic = 0x0100 + 0x0A;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_SLAVE_ID;
+            UInt16 last = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_FUNCTION_PORT4;
             UInt16 read = (UInt16)(start + index);
-            if (read > magic)
+            if (read > last)
             {
                 return ret;
             }
@@ -605,7 +605,7 @@ namespace RobotHandLib
         public bool SetHomeReturnDirection(short dirc)
         {
             short[] data = new short[1];
-            UInt16 start = 0x0200;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_HOME_DIRECTION;
             data[0] = dirc;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
@@ -618,7 +618,7 @@ namespace RobotHandLib
         {
             short perm = short.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x0200;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_HOME_DIRECTION;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 perm = data[0];
@@ -634,7 +634,7 @@ namespace RobotHandLib
         public bool SetHomeReturnOrderSpeed(short permill)
         {
             short[] data = new short[1];
-            UInt16 start = 0x0201;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_HOME_ORDER_PERMILL_SPEED;
             data[0] = permill;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
@@ -647,7 +647,7 @@ namespace RobotHandLib
         {
             short perm = short.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x0201;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_HOME_ORDER_PERMILL_SPEED;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 perm = data[0];
@@ -663,7 +663,7 @@ namespace RobotHandLib
         public bool SetHomeReturnOrderAccel(short permill)
         {
             short[] data = new short[1];
-            UInt16 start = 0x0202;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_HOME_ORDER_PERMILL_ACCEL;
             data[0] = permill;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
@@ -676,7 +676,7 @@ namespace RobotHandLib
         {
             short perm = short.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x0202;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_HOME_ORDER_PERMILL_ACCEL;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 perm = data[0];
@@ -699,7 +699,7 @@ namespace RobotHandLib
         public bool SetHomeReturnLimitTorqueForward(short permill)
         {
             short[] data = new short[1];
-            UInt16 start = 0x0203;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_HOME_LIMIT_PERMILL_CURRENT_FWD;
             data[0] = permill;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
@@ -711,7 +711,7 @@ namespace RobotHandLib
         public bool SetHomeReturnLimitTorqueReverse(short permill)
         {
             short[] data = new short[1];
-            UInt16 start = 0x0204;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_HOME_LIMIT_PERMILL_CURRENT_REV;
             data[0] = permill;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
@@ -733,7 +733,7 @@ namespace RobotHandLib
         {
             short perm = short.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x0203;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_HOME_LIMIT_PERMILL_CURRENT_FWD;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 perm = data[0];
@@ -748,7 +748,7 @@ namespace RobotHandLib
         {
             short perm = short.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x0204;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_HOME_LIMIT_PERMILL_CURRENT_REV;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 perm = data[0];
@@ -761,10 +761,10 @@ namespace RobotHandLib
         {
             short ret = short.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x0200;
-            UInt16 magic = 0x0200 + 0x04;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_HOME_DIRECTION;
+            UInt16 last = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_HOME_LIMIT_PERMILL_CURRENT_REV;
             UInt16 read = (UInt16)(start + index);
-            if (read > magic)
+            if (read > last)
             {
                 return ret;
             }
@@ -782,10 +782,10 @@ namespace RobotHandLib
         {
             short ret = short.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0xAAAA;
-            UInt16 magic = 0xAAAA + 0x01;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_TEACH_LIMIT_PERMILL_CURRENT;
+            UInt16 last = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_TEACH_DETECT_FORCE_CYCLE;
             UInt16 read = (UInt16)(start + index);
-            if (read > magic)
+            if (read > last)
             {
                 return ret;
             }
@@ -806,7 +806,7 @@ namespace RobotHandLib
         public bool SetServoOnOffOverVolt(short onOff)
         {
             short[] data = new short[1];
-            UInt16 start = 0x0400;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_SERVO_OVERVOLT;
             data[0] = onOff;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
@@ -816,7 +816,7 @@ namespace RobotHandLib
         {
             short ret = short.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x0400;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_SERVO_OVERVOLT;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = data[0];
@@ -832,7 +832,7 @@ namespace RobotHandLib
         public bool SetServoOnOffLowVolt(short onOff)
         {
             short[] data = new short[1];
-            UInt16 start = 0x0401;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_SERVO_LOWVOLT;
             data[0] = onOff;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
@@ -842,7 +842,7 @@ namespace RobotHandLib
         {
             short ret = short.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x0401;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_SERVO_LOWVOLT;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = data[0];
@@ -858,7 +858,7 @@ namespace RobotHandLib
         public bool SetServoOnOffOverHeat(short onOff)
         {
             short[] data = new short[1];
-            UInt16 start = 0x0402;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_SERVO_OVERHEAT;
             data[0] = onOff;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
@@ -868,7 +868,7 @@ namespace RobotHandLib
         {
             short ret = short.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x0402;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_SERVO_OVERHEAT;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = data[0];
@@ -884,7 +884,7 @@ namespace RobotHandLib
         public bool SetParamHandTorqueDownMilliSecond(int sec)
         {
             short[] data = new short[1];
-            UInt16 start = 0x0408;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_TORQUE_DOWN_MILLI_SECOND;
             data[0] = (short)sec;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
@@ -897,7 +897,7 @@ namespace RobotHandLib
         {
             int ret = int.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x0408;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_TORQUE_DOWN_MILLI_SECOND;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = data[0];
@@ -912,7 +912,7 @@ namespace RobotHandLib
         public bool SetParamHandTorqueDownCurrent(int trq)
         {
             short[] data = new short[1];
-            UInt16 start = 0x0409;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_TORQUE_DOWN_CURRENT;
             data[0] = (short)trq;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
@@ -925,7 +925,7 @@ namespace RobotHandLib
         {
             int ret = int.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x0409;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_TORQUE_DOWN_CURRENT;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = data[0];
@@ -941,7 +941,7 @@ namespace RobotHandLib
         public bool SetParamHandHighPowerStartCurrent(int trq)
         {
             short[] data = new short[1];
-            UInt16 start = 0x040C;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_HIGH_POWER_START_TORQUE;
             data[0] = (short)trq;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
@@ -954,7 +954,7 @@ namespace RobotHandLib
         {
             int ret = int.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x040C;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_HIGH_POWER_START_TORQUE;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = data[0];
@@ -969,7 +969,7 @@ namespace RobotHandLib
         public bool SetParamHandHighPowerStartMilliSecond(int sec)
         {
             short[] data = new short[1];
-            UInt16 start = 0x040D;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_HIGH_POWER_START_MSEC;
             data[0] = (short)sec;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
@@ -982,7 +982,7 @@ namespace RobotHandLib
         {
             int ret = int.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x040D;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_HIGH_POWER_START_MSEC;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = data[0];
@@ -995,10 +995,10 @@ namespace RobotHandLib
         {
             short ret = short.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x0400;
-            UInt16 magic = 0x0400 + 0x0D;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_SERVO_OVERVOLT;
+            UInt16 last = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_HIGH_POWER_START_MSEC;
             UInt16 read = (UInt16)(start + index);
-            if (read > magic)
+            if (read > last)
             {
                 return ret;
             }
@@ -1021,7 +1021,7 @@ namespace RobotHandLib
         public bool SetParamHandOrder(int num, int pos, int time, int trq)
         {
             short[] data = new short[3];
-            UInt16 start = 0x1000;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_PART00_ORDER_PERMILL_POSITION;
             start += (UInt16)(num * 0x100);
             data[0] = (short)pos;
             data[1] = (short)time;
@@ -1036,7 +1036,7 @@ namespace RobotHandLib
         public bool SetParamHandOrder(int num, HandParamPart param)
         {
             short[] data = new short[10];
-            UInt16 start = 0x1000;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_PART00_ORDER_PERMILL_POSITION;
             start += (UInt16)(num * 0x100);
 
             data[0] = (short)param.positionPermill;
@@ -1062,7 +1062,7 @@ namespace RobotHandLib
         public bool SetParamHandLimitTorquePermill(int num, int pow)
         {
             short[] data = new short[1];
-            UInt16 start = 0x1002;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_PART00_LIMIT_PERMILL_CURRENT;
             start += (UInt16)(num * 0x100);
             data[0] = (short)pow;
 
@@ -1077,7 +1077,7 @@ namespace RobotHandLib
         {
             int ret = int.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x1002;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_PART00_LIMIT_PERMILL_CURRENT;
             start += (UInt16)(num * 0x100);
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
@@ -1095,7 +1095,7 @@ namespace RobotHandLib
         public bool SetParamHandOrderPositionPermill(int num, int pos)
         {
             short[] data = new short[1];
-            UInt16 start = 0x1000;	//pos
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_PART00_ORDER_PERMILL_POSITION;	//pos
             start += (UInt16)(num * 0x100);
             data[0] = (short)pos;
 
@@ -1110,7 +1110,7 @@ namespace RobotHandLib
         {
             int ret = int.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x1000;	//pos
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_PART00_ORDER_PERMILL_POSITION;	//pos
             start += (UInt16)(num * 0x100);
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
@@ -1127,7 +1127,7 @@ namespace RobotHandLib
         public bool SetParamHandOrderTimeMsec(int num, int msec)
         {
             short[] data = new short[1];
-            UInt16 start = 0x1001;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_PART00_ORDER_TIME_MILLI_SEC;
             start += (UInt16)(num * 0x100);
             data[0] = (short)msec;
 
@@ -1142,7 +1142,7 @@ namespace RobotHandLib
         {
             int ret = int.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x1001;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_PART00_ORDER_TIME_MILLI_SEC;
             start += (UInt16)(num * 0x100);
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
@@ -1162,7 +1162,7 @@ namespace RobotHandLib
         public bool SetParamHandPushDrive(int num, int move, int spd, int trq)
         {
             short[] data = new short[3];
-            UInt16 start = 0x1003;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_PART00_ORDER_PERMILL_PUSH_POSITION;
             start += (UInt16)(num * 0x100);
             data[0] = (short)move;
             data[1] = (short)spd;
@@ -1180,7 +1180,7 @@ namespace RobotHandLib
         public bool GetParamHandPushDrive(int num, out int move, out int spd, out int trq)
         {
             short[] data = new short[3];
-            UInt16 start = 0x1003;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_PART00_ORDER_PERMILL_PUSH_POSITION;
             start += (UInt16)(num * 0x100);
             bool ret = ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data);
             if (ret)
@@ -1208,7 +1208,7 @@ namespace RobotHandLib
         public bool SetParamHandGripError(int num, int lower, int upper)
         {
             short[] data = new short[2];
-            UInt16 start = 0x1008;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_PART00_GRIPERR_PERMILL_LOWER;
             start += (UInt16)(num * 0x100);
             data[0] = (short)lower;
             data[1] = (short)upper;
@@ -1218,7 +1218,7 @@ namespace RobotHandLib
         public bool GetParamHandGripError(int num, out int lower, out int upper)
         {
             short[] data = new short[2];
-            UInt16 start = 0x1008;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_PART00_GRIPERR_PERMILL_LOWER;
             start += (UInt16)(num * 0x100);
             bool ret = ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data);
             if (ret)
@@ -1243,7 +1243,7 @@ namespace RobotHandLib
         public bool SetParamHandAreaOutput(int num, int lower, int upper)
         {
             short[] data = new short[2];
-            UInt16 start = 0x1006;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_PART00_AREA_PERMILL_LOWER;
             start += (UInt16)(num * 0x100);
             data[0] = (short)lower;
             data[1] = (short)upper;
@@ -1259,7 +1259,7 @@ namespace RobotHandLib
         public bool GetParamHandAreaOutput(int num, out int lower, out int upper)
         {
             short[] data = new short[2];
-            UInt16 start = 0x1006;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_PART00_AREA_PERMILL_LOWER;
             start += (UInt16)(num * 0x100);
             bool ret = ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data);
             if (ret)
@@ -1283,7 +1283,7 @@ namespace RobotHandLib
         public bool SetParamHandDeviation(int num, int pls)
         {
             short[] data = new short[1];
-            UInt16 start = 0x100F;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_PART00_THRESOLD_DEVIATION;
             start += (UInt16)(num * 0x100);
             data[0] = (short)pls;
 
@@ -1297,7 +1297,7 @@ namespace RobotHandLib
         {
             int ret = int.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x100F;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_PART00_THRESOLD_DEVIATION;
             start += (UInt16)(num * 0x100);
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
@@ -1315,7 +1315,7 @@ namespace RobotHandLib
         public bool SetParamHandLowPowerGripTorquePermill(int num, int pow, int msec)
         {
             short[] data = new short[2];
-            UInt16 start = 0x100A;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_PART00_LOW_POWER_GRIP_CURRENT;
             start += (UInt16)(num * 0x100);
             data[0] = (short)pow;
             data[1] = (short)msec;
@@ -1333,7 +1333,7 @@ namespace RobotHandLib
             pow = int.MinValue;
             msec = int.MinValue;
             short[] data = new short[2];
-            UInt16 start = 0x100A;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_PART00_LOW_POWER_GRIP_CURRENT;
             start += (UInt16)(num * 0x100);
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
@@ -1350,13 +1350,13 @@ namespace RobotHandLib
         {
             short ret = short.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x1000;
-            UInt16 magic = 0x100F;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_PART00_ORDER_PERMILL_POSITION;
+            UInt16 last = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_PART00_THRESOLD_DEVIATION;
             UInt16 read = 0x0000;
             start += (UInt16)(part * 0x100);
-            magic += (UInt16)(part * 0x100);
+            last += (UInt16)(part * 0x100);
             read = (UInt16)(start + index);
-            if (read > magic)
+            if (read > last)
             {
                 return ret;
             }
@@ -1376,7 +1376,7 @@ namespace RobotHandLib
 
             PointParam p = new PointParam();
             short[] data = new short[PointParam.PARAMS];
-            UInt16 start = 0x1000;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_PART00_ORDER_PERMILL_POSITION;
             start += (UInt16)(num * 0x100);
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
@@ -1396,7 +1396,7 @@ namespace RobotHandLib
             // The array length from ToModbusArray decides how many registers are written from the
             // block start.
             short[] data = p.ToModbusArray();
-            UInt16 start = 0x1000;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_PART00_ORDER_PERMILL_POSITION;
             start += (UInt16)(num * 0x100);
             if (!WriteMultipleRegister(ID, start, (UInt16)data.Length, data))
             {
@@ -1414,7 +1414,7 @@ namespace RobotHandLib
         {
             byte[] reg = new byte[16];
             short[] data = new short[8];
-            UInt16 start = 0x0000;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RD_MAP.REG_ADRS_PRODUCT_NAME;
             if (ReadInputRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 for (int i = 0; i < 8; ++i)
@@ -1431,7 +1431,7 @@ namespace RobotHandLib
         {
             int ret = int.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x0008;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RD_MAP.REG_ADRS_MAIN_VERSION;
             if (ReadInputRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = data[0];
@@ -1448,7 +1448,7 @@ namespace RobotHandLib
         {
             RomDateInfo ret = new RomDateInfo();
             short[] data = new short[6];
-            UInt16 start = 0x000A;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RD_MAP.REG_ADRS_ROMDATE_YEAR;
             if (ReadInputRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret.year = data[0];
@@ -1470,7 +1470,7 @@ namespace RobotHandLib
         {
             UInt16 ret = UInt16.MaxValue;
             short[] data = new short[1];
-            UInt16 start = (UInt16)(0x0014 + num - 1);
+            UInt16 start = (UInt16)(EN_HAND_MODBUS_RD_MAP.REG_ADRS_PRODUCT_INFO1 + num - 1);
             if (ReadInputRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = (UInt16)data[0];
@@ -1502,7 +1502,7 @@ namespace RobotHandLib
         public bool ClearAlarm()
         {
             short[] data = new short[1];
-            UInt16 start = 0x0030;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_RESET_ALARM;
             int add = 0x0000;
             data[0] = (short)add;
 
@@ -1513,7 +1513,7 @@ namespace RobotHandLib
         {
             UInt32 ret = UInt32.MaxValue;
             short[] data = new short[2];
-            UInt16 start = 0x0020;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RD_MAP.REG_ADRS_ALARM_BIT_STATUS_H;
             if (ReadInputRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = (UInt32)((UInt16)data[0] << 16);
@@ -1526,7 +1526,7 @@ namespace RobotHandLib
         {
             HandStatus ret = new HandStatus();
             short[] data = new short[2];
-            UInt16 start = 0x0024;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RD_MAP.REG_ADRS_HAND_STATUS_H;
             if (ReadInputRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret.dataBits = ((UInt32)((UInt16)data[0] << 16));
@@ -1566,7 +1566,7 @@ namespace RobotHandLib
         {
             Int32 ret = Int32.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x0026;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RD_MAP.REG_ADRS_HAND_PERMILL_CURRENT;
             if (ReadInputRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = data[0];
@@ -1578,7 +1578,7 @@ namespace RobotHandLib
         {
             Int32 ret = Int32.MinValue;
             short[] data = new short[2];
-            UInt16 start = 0x3006;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_HAND_CURRENT_H;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = ((UInt16)data[0] << 16) + (UInt16)data[1];
@@ -1590,7 +1590,7 @@ namespace RobotHandLib
         {
             Int32 ret = Int32.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x0027;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RD_MAP.REG_ADRS_HAND_PERMILL_SPEED;
             if (ReadInputRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = data[0];
@@ -1602,7 +1602,7 @@ namespace RobotHandLib
         {
             Int32 ret = Int32.MinValue;
             short[] data = new short[2];
-            UInt16 start = 0x3008;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_HAND_SPEED_H;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = ((UInt16)data[0] << 16) + (UInt16)data[1];
@@ -1614,7 +1614,7 @@ namespace RobotHandLib
         {
             Int32 ret = Int32.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x0028;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RD_MAP.REG_ADRS_HAND_PERMILL_POSITION;
             if (ReadInputRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = data[0];
@@ -1626,7 +1626,7 @@ namespace RobotHandLib
         {
             Int32 ret = Int32.MinValue;
             short[] data = new short[2];
-            UInt16 start = 0x300A;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_HAND_POSITION_H;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = ((UInt16)data[0] << 16) + (UInt16)data[1];
@@ -1638,7 +1638,7 @@ namespace RobotHandLib
         {
             Int32 ret = Int32.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x0029;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RD_MAP.REG_ADRS_HAND_VOLTAGE;
             if (ReadInputRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = data[0];
@@ -1650,7 +1650,7 @@ namespace RobotHandLib
         {
             Int32 ret = Int32.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x002A;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RD_MAP.REG_ADRS_HAND_TEMPERATURE;
             if (ReadInputRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = data[0];
@@ -1662,7 +1662,7 @@ namespace RobotHandLib
         {
             HandSensorInfo ret = new HandSensorInfo();
             short[] data = new short[4];
-            UInt16 start = 0x0029;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RD_MAP.REG_ADRS_HAND_VOLTAGE;
             if (ReadInputRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret.sensor0 = data[0];
@@ -1678,7 +1678,7 @@ namespace RobotHandLib
         {
             Int32 ret = Int32.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x0030;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RD_MAP.REG_ADRS_ORDER_PERMILL_CURRENT;
             if (ReadInputRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = data[0];
@@ -1691,7 +1691,7 @@ namespace RobotHandLib
         {
             Int32 ret = Int32.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x0032;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RD_MAP.REG_ADRS_ORDER_PERMILL_POSITION;
             if (ReadInputRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = data[0];
@@ -1703,7 +1703,7 @@ namespace RobotHandLib
         {
             Int32 ret = Int32.MinValue;
             short[] data = new short[2];
-            UInt16 start = 0x300C;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_HAND_POS_ERR_H;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = ((UInt16)data[0] << 16) + (UInt16)data[1];
@@ -1716,7 +1716,7 @@ namespace RobotHandLib
         {
             HandCurrentInfo ret = new HandCurrentInfo();
             short[] data = new short[5];
-            UInt16 start = 0x0026;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RD_MAP.REG_ADRS_HAND_PERMILL_CURRENT;
             if (ReadInputRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret.permillTrq = data[0];
@@ -1732,7 +1732,7 @@ namespace RobotHandLib
         {
             HandTargetInfo ret = new HandTargetInfo();
             short[] data = new short[3];
-            UInt16 start = 0x0030;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RD_MAP.REG_ADRS_ORDER_PERMILL_CURRENT;
             if (ReadInputRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret.permillTrq = data[0];
@@ -1746,7 +1746,7 @@ namespace RobotHandLib
         {
             HandMotorInfo ret = new HandMotorInfo();
             short[] data = new short[10];
-            UInt16 start = 0x3004;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_HAND_STATUS_H;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {	// ステータスワード
                 ret.statusBits = ((UInt32)((UInt16)data[0] << 16)) + (UInt16)data[1];
@@ -1762,7 +1762,7 @@ namespace RobotHandLib
         {
             HandMotorInfo ret = new HandMotorInfo();
             short[] data = new short[6];
-            UInt16 start = 0x300E;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_HAND_ORDER_CURRENT_H;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {	// ステータスワード
                 ret.statusBits = 0;
@@ -1779,7 +1779,7 @@ namespace RobotHandLib
         {
             Int32 ret = Int32.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x002D;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RD_MAP.REG_ADRS_HAND_MECHANICAL_ANGLE;
             if (ReadInputRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = data[0];
@@ -1792,7 +1792,7 @@ namespace RobotHandLib
         {
             Int32 ret = Int32.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x002E;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RD_MAP.REG_ADRS_HAND_CURRENT_ANGLE;
             if (ReadInputRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = data[0];
@@ -1812,7 +1812,7 @@ namespace RobotHandLib
         {
             short ret = short.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x0038;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RD_MAP.REG_ADRS_STATUS_INPUT1;
             start += (UInt16)(portCh - 1);
             if (ReadInputRegister(ID, start, (UInt16)data.Length, ref data))
             {
@@ -1829,7 +1829,7 @@ namespace RobotHandLib
         {
             short ret = short.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x0040;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RD_MAP.REG_ADRS_STATUS_OUTPUT1;
             start += (UInt16)(portCh - 1);
             if (ReadInputRegister(ID, start, (UInt16)data.Length, ref data))
             {
@@ -1845,7 +1845,7 @@ namespace RobotHandLib
         {
             Int32 ret = Int32.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x0100;	// out
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RD_MAP.REG_ADRS_ORDER_POSITION_MAXIMUM;	// out
             if (ReadInputRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = data[0];
@@ -1858,7 +1858,7 @@ namespace RobotHandLib
         {
             short ret = short.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x0200;	// out
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RD_MAP.REG_ADRS_ALARM_HISTORY00;	// out
             start += id;
             if (ReadInputRegister(ID, start, (UInt16)data.Length, ref data))
             {
@@ -1900,7 +1900,7 @@ namespace RobotHandLib
         {
             UInt16 ret = UInt16.MaxValue;
             short[] data = new short[1];
-            UInt16 start = 0x3300;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_VALUE0;
             start += num;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
@@ -1914,7 +1914,7 @@ namespace RobotHandLib
         {
             Int32 ret = Int32.MinValue;
             short[] data = new short[2];
-            UInt16 start = 0x300E;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_HAND_ORDER_CURRENT_H;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = ((UInt16)data[0] << 16) + (UInt16)data[1];
@@ -1925,7 +1925,7 @@ namespace RobotHandLib
         {
             Int32 ret = Int32.MinValue;
             short[] data = new short[2];
-            UInt16 start = 0x3012;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_HAND_ORDER_POSITION_H;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = ((UInt16)data[0] << 16) + (UInt16)data[1];
@@ -1937,7 +1937,7 @@ namespace RobotHandLib
         {
             HandProfileInfo ret = new HandProfileInfo();
             short[] data = new short[8];
-            UInt16 start = 0x3140;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_PROFILE_SPEED_H;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret.targetHz = ((UInt32)((UInt16)data[0] << 16)); ret.targetHz += (UInt16)data[1];
@@ -1958,7 +1958,7 @@ namespace RobotHandLib
         public bool debug_ForceInputEnable(bool ena)
         {
             short[] data = new short[1];
-            UInt16 start = 0x3080;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_INPUT_ENABLE;
             if (ena)
             {
                 data[0] = 1;
@@ -1976,7 +1976,7 @@ namespace RobotHandLib
         public bool debug_ForceInput(int ch, short isOn)
         {
             short[] data = new short[1];
-            UInt16 start = 0x3080;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_INPUT_ENABLE;
             start += (UInt16)ch;
             data[0] = isOn;
 
@@ -1985,7 +1985,7 @@ namespace RobotHandLib
         public bool debug_ForceOutputEnable(bool ena)
         {
             short[] data = new short[1];
-            UInt16 start = 0x3090;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_OUTPUT_ENABLE;
             if (ena)
             {
                 data[0] = 1;
@@ -2000,7 +2000,7 @@ namespace RobotHandLib
         public bool debug_ForceOutput(int ch, short isOn)
         {
             short[] data = new short[1];
-            UInt16 start = 0x3090;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_OUTPUT_ENABLE;
             start += (UInt16)ch;
             data[0] = isOn;
 
@@ -2012,7 +2012,7 @@ namespace RobotHandLib
         public bool debug_ForceInput(InputDeviceStatus dev)
         {
             short[] data = new short[4];
-            UInt16 start = 0x3081;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_INPUT_PORT1;
             data[0] = dev.in1;
             data[1] = dev.in2;
             data[2] = dev.in3;
@@ -2023,7 +2023,7 @@ namespace RobotHandLib
         public bool debug_ForceBlinkEnable(bool ena)
         {
             short[] data = new short[1];
-            UInt16 start = 0x3098;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_BLINK_ENABLE;
             if (ena)
             {
                 data[0] = 1;
@@ -2038,7 +2038,7 @@ namespace RobotHandLib
         public bool debug_ForceBlink(int ch, short isOn)
         {
             short[] data = new short[1];
-            UInt16 start = 0x3098;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_BLINK_ENABLE;
             start += (UInt16)ch;
             data[0] = isOn;
 
@@ -2064,11 +2064,11 @@ namespace RobotHandLib
 
             if (sensId == 0)
             {
-                start = 0x30A0;
+                start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_VOLT_SENSOR_ENABLE;
             }
             else if (sensId == 1)
             {
-                start = 0x30A8;
+                start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_TEMP_SENSOR_ENABLE;
             }
             else
             {
@@ -2087,11 +2087,11 @@ namespace RobotHandLib
 
             if (sensId == 0)
             {
-                start = 0x30A1;
+                start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_VOLT_SENSOR;
             }
             else if (sensId == 1)
             {
-                start = 0x30A9;
+                start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_TEMP_SENSOR;
             }
             else
             {
@@ -2129,7 +2129,7 @@ namespace RobotHandLib
         public bool debug_SetEnableGainAdjust(short ena)
         {
             short[] data = new short[1];
-            UInt16 start = 0x3150;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_MOTOR_GAIN_ENABLE;
             data[0] = ena;
 
             return WriteRegister(ID, start, (UInt16)data.Length, data);
@@ -2145,9 +2145,9 @@ namespace RobotHandLib
 
             switch (type)
             {
-                case "motorKp": start = 0x3158; break;
-                case "IdKc": start = 0x315b; break;
-                case "IqKc": start = 0x315e; break;
+                case "motorKp": start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_MOTOR_GAIN_KPP; break;
+                case "IdKc": start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_CURRENT_GAIN_ID_KCP; break;
+                case "IqKc": start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_CURRENT_GAIN_IQ_KCP; break;
                 default:
                     return false;
             }
@@ -2160,24 +2160,23 @@ namespace RobotHandLib
         public PidGain debug_GetMotorGain(string type)
         {
             PidGain ret = new PidGain();
-            // found is set to true only for an unknown type, which skips the read and returns a
-            // fresh PidGain.
-            bool found = false;
+            // An unknown type skips the read and returns a fresh PidGain.
+            bool unknownType = false;
             short[] data = new short[3];
             UInt16 start = 0x0000;
 
             switch (type)
             {
-                case "motorKc": start = 0x3152; break;
-                case "motorKs": start = 0x3155; break;
-                case "motorKp": start = 0x3158; break;
-                case "IdKc": start = 0x315b; break;
-                case "IqKc": start = 0x315e; break;
+                case "motorKc": start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_MOTOR_GAIN_KCP; break;
+                case "motorKs": start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_MOTOR_GAIN_KSP; break;
+                case "motorKp": start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_MOTOR_GAIN_KPP; break;
+                case "IdKc": start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_CURRENT_GAIN_ID_KCP; break;
+                case "IqKc": start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_CURRENT_GAIN_IQ_KCP; break;
                 default:
-                    found = true;
+                    unknownType = true;
                     break;
             }
-            if (found == false)
+            if (unknownType == false)
             {
                 if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
                 {
@@ -2196,7 +2195,7 @@ namespace RobotHandLib
         public bool debug_SetForceSpeed(int speedPps, int accelRate, int decelRate)
         {
             short[] data = new short[8];
-            UInt16 start = 0x3170;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_FORCE_SPEED_ENABLE;
 
             data[0] = 1;
             data[1] = 0;
@@ -2215,7 +2214,7 @@ namespace RobotHandLib
         public bool debug_SetForceSpeedCancel()
         {
             short[] data = new short[2];
-            UInt16 start = 0x3170;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_FORCE_SPEED_ENABLE;
 
             data[0] = 0;
             data[1] = 0;
@@ -2226,7 +2225,7 @@ namespace RobotHandLib
         {
             ForceSpeedValues ret = new ForceSpeedValues();
             short[] data = new short[8];
-            UInt16 start = 0x3170;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_FORCE_SPEED_ENABLE;
 
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
@@ -2242,7 +2241,7 @@ namespace RobotHandLib
         public bool debug_SetShortBrakeOrFree(short brake)
         {
             short[] data = new short[1];
-            UInt16 start = 0x317A;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_FORCE_BRAKE;
             data[0] = brake;
 
             return WriteRegister(ID, start, (UInt16)data.Length, data);
@@ -2250,7 +2249,7 @@ namespace RobotHandLib
         public bool debug_SetMemoryDebugInfo(short type)
         {
             short[] data = new short[1];
-            UInt16 start = 0x3110;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_EEPROM0;
             data[0] = type;
 
             return WriteRegister(ID, start, (UInt16)data.Length, data);
@@ -2261,7 +2260,7 @@ namespace RobotHandLib
         public bool debug_GetMemoryDebugInfo(ref UInt16[] mem)
         {
             short[] data = new short[8];
-            UInt16 start = 0x3110;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_EEPROM0;
 
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
@@ -2277,7 +2276,7 @@ namespace RobotHandLib
         public bool debug_SetForceAlarmCode(short errCode)
         {
             short[] data = new short[1];
-            UInt16 start = 0x3070;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_FORCE_ALARM;
             data[0] = errCode;
 
             return WriteRegister(ID, start, (UInt16)data.Length, data);
@@ -2286,7 +2285,7 @@ namespace RobotHandLib
         {
             short ret = 0;
             short[] data = new short[1];
-            UInt16 start = 0x3070;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_FORCE_ALARM;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = data[0];
@@ -2301,7 +2300,7 @@ namespace RobotHandLib
         public bool debug_EraseMemory(short id)
         {
             short[] data = new short[1];
-            UInt16 start = 0x3110;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_EEPROM0;
             data[0] = id;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
@@ -2309,7 +2308,7 @@ namespace RobotHandLib
         public bool debug_SetDataMotorRotateTest(MotorRotateTestValues values)
         {
             short[] data = new short[4];
-            UInt16 start = 0x3420;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_EX2_CURRENT;
             data[0] = values.currPermill;
             data[1] = values.spedPermill;
             data[2] = values.moveWidthPls;
@@ -2320,7 +2319,7 @@ namespace RobotHandLib
         public bool debug_SetDataTorqueRippleAdjust(short denomi)
         {
             short[] data = new short[1];
-            UInt16 start = 0x3430;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_EX3_TORQUE_RIPPLE;
             data[0] = denomi;
 
             return WriteRegister(ID, start, (UInt16)data.Length, data);
@@ -2339,7 +2338,7 @@ namespace RobotHandLib
         public bool debug_SetMotorRotateTestStart(short startStop)
         {
             short[] data = new short[1];
-            UInt16 start = 0x3424;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_EX2_START_STOP;
             data[0] = startStop;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
@@ -2355,7 +2354,7 @@ namespace RobotHandLib
             // holds for the other 32-bit counters below.
             UInt32 ret = 0;
             short[] data = new short[2];
-            UInt16 start = 0x3100;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_OPERATE_HISTORY_COUNT_H;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret += ((UInt32)((UInt16)data[0] << 16));
@@ -2372,7 +2371,7 @@ namespace RobotHandLib
         {
             UInt32 ret = 0;
             short[] data = new short[1];
-            UInt16 start = 0x3104;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_OPERATE_HISTORY_ADRS;
 
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
@@ -2389,7 +2388,7 @@ namespace RobotHandLib
         public bool debug_IncOperateHistoryCount(short add)
         {
             short[] data = new short[1];
-            UInt16 start = 0x3105;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_OPERATE_HISTORY_INC;
             data[0] = add;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
@@ -2399,7 +2398,7 @@ namespace RobotHandLib
         {
             short ret = short.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x3120;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_OPERATE_DRIVE_NUM;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = data[0];
@@ -2411,7 +2410,7 @@ namespace RobotHandLib
         {
             HandMotionState ret = new HandMotionState();
             short[] data = new short[4];
-            UInt16 start = 0x3018;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_MOTION_STATE_FREE;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret.stateFree = (UInt16)data[0];
@@ -2426,7 +2425,7 @@ namespace RobotHandLib
         {
             UInt32 ret = 0;
             short[] data = new short[2];
-            UInt16 start = 0x3310;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_AUTODEMO_TIMES_H;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret += ((UInt32)((UInt16)data[0] << 16));
@@ -2440,7 +2439,7 @@ namespace RobotHandLib
         {
             UInt32 ret = 0;
             short[] data = new short[2];
-            UInt16 start = 0x3020;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_HEAP_TOTAL_H;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret += ((UInt32)((UInt16)data[0] << 16));
@@ -2453,7 +2452,7 @@ namespace RobotHandLib
         {
             UInt32 ret = 0;
             short[] data = new short[2];
-            UInt16 start = 0x3022;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_HEAP_FREE_H;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret += ((UInt32)((UInt16)data[0] << 16));
@@ -2466,7 +2465,7 @@ namespace RobotHandLib
         {
             UInt32 ret = 0;
             short[] data = new short[2];
-            UInt16 start = 0x3024;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_STACK_POINT_H;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret += ((UInt32)((UInt16)data[0] << 16));
@@ -2484,7 +2483,7 @@ namespace RobotHandLib
         public bool debug_SetEnableParamPosError(bool ena)
         {
             short[] data = new short[1];
-            UInt16 start = 0x3180;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_POSERR_SELECT_ENABLE;
             if (ena)
             {
                 data[0] = 1;
@@ -2501,7 +2500,7 @@ namespace RobotHandLib
         {
             HandMotorInfoEx ret = new HandMotorInfoEx();
             short[] data = new short[16];
-            UInt16 start = 0x3004;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_DBG_HAND_STATUS_H;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {	// ステータスワード
                 ret.stts.dataBits = ((UInt32)((UInt16)data[0] << 16)) + (UInt16)data[1];
@@ -2522,7 +2521,7 @@ namespace RobotHandLib
         /// </summary>
         public bool debug_GetHiddenMemoryData(short index, UInt16 length, ref short[] data)
         {
-            UInt16 start = 0x2400;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_HIDDEN_MEMORY00;
             start += (UInt16)index;
             if (ReadHoldingRegister(ID, start, length, ref data))
             {
@@ -2535,7 +2534,7 @@ namespace RobotHandLib
         /// </summary>
         public bool debug_SetHiddenMemoryData(short index, UInt16 length, ref short[] data)
         {
-            UInt16 start = 0x2400;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_HIDDEN_MEMORY00;
             start += (UInt16)index;
             return WriteRegister(ID, start, (UInt16)data.Length, data);
         }
@@ -2544,7 +2543,7 @@ namespace RobotHandLib
         {
             UInt16 ret = UInt16.MaxValue;
             short[] data = new short[1];
-            UInt16 start = 0x3800;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_INSPEC_IS_ENABLE;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = (UInt16)data[0];
@@ -2558,7 +2557,7 @@ namespace RobotHandLib
         public bool inspec_SetPass(UInt16 code)
         {
             short[] data = new short[1];
-            UInt16 start = 0x3801;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_INSPEC_PASSCODE;
             data[0] = (short)code;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
@@ -2569,7 +2568,7 @@ namespace RobotHandLib
         {
             HandStatus ret = new HandStatus();
             short[] data = new short[2];
-            UInt16 start = 0x3808;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_INSPEC_HAND_STATUS_H;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret.dataBits = ((UInt32)((UInt16)data[0] << 16));
@@ -2607,7 +2606,7 @@ namespace RobotHandLib
         {
             UInt32 ret = UInt32.MaxValue;
             short[] data = new short[2];
-            UInt16 start = 0x380A;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_INSPEC_ALARM_STATUS_H;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = (UInt32)((UInt16)data[0] << 16);
@@ -2619,7 +2618,7 @@ namespace RobotHandLib
         {
             short ret = short.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x3811;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_INSPEC_INPUT1;
             start += (UInt16)(portCh - 1);
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
@@ -2636,7 +2635,7 @@ namespace RobotHandLib
         {
             short ret = short.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x3819;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_INSPEC_OUTPUT1;
             start += (UInt16)(portCh - 1);
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
@@ -2650,7 +2649,7 @@ namespace RobotHandLib
             short[] data = new short[1];
             // Register 0x3818 is the enable flag, and channel ch writes 0x3818 + ch, so ch 0
             // writes the enable flag itself.
-            UInt16 start = 0x3818;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_INSPEC_OUTPUT_ENABLE;
 
             if (ena)
             {
@@ -2666,7 +2665,7 @@ namespace RobotHandLib
         public bool inspec_ForceOutput(int ch, short isOn)
         {
             short[] data = new short[1];
-            UInt16 start = 0x3818;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_INSPEC_OUTPUT_ENABLE;
             start += (UInt16)ch;
             data[0] = isOn;
 
@@ -2676,7 +2675,7 @@ namespace RobotHandLib
         public bool inspec_ForceBlinkEnable(bool ena)
         {
             short[] data = new short[1];
-            UInt16 start = 0x3820;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_INSPEC_LED_ENABLE;
 
             if (ena)
             {
@@ -2692,7 +2691,7 @@ namespace RobotHandLib
         public bool inspec_ForceBlink(int ch, short isOn)
         {
             short[] data = new short[1];
-            UInt16 start = 0x3820;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_INSPEC_LED_ENABLE;
             start += (UInt16)ch;
             data[0] = isOn;
 
@@ -2702,7 +2701,7 @@ namespace RobotHandLib
         public bool inspec_SaveMemory(short id)
         {
             short[] data = new short[1];
-            UInt16 start = 0x3820;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_INSPEC_LED_ENABLE;
             // Register 0x3828, which lies past the blink channels starting at 0x3820.
             start += 8;
             data[0] = id;
@@ -2712,7 +2711,7 @@ namespace RobotHandLib
         public bool inspec_EraseMemory(short id)
         {
             short[] data = new short[1];
-            UInt16 start = 0x3820;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_INSPEC_LED_ENABLE;
             // Register 0x3829.
             start += 9;
             data[0] = id;
@@ -2724,7 +2723,7 @@ namespace RobotHandLib
         {
             Int32 ret = Int32.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x3830;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_INSPEC_VOLTAGE_ENABLE;
             start += (UInt16)ch;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
@@ -2736,7 +2735,7 @@ namespace RobotHandLib
         {
             Int32 ret = Int32.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x3838;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_INSPEC_THERMISTOR_ENABLE;
             start += (UInt16)ch;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
@@ -2748,7 +2747,7 @@ namespace RobotHandLib
         {
             Int32 ret = Int32.MinValue;
             short[] data = new short[2];
-            UInt16 start = 0x3848;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_INSPEC_MOTOR_CURRENT_H;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = ((UInt16)data[0] << 16) + (UInt16)data[1];
@@ -2759,7 +2758,7 @@ namespace RobotHandLib
         {
             Int32 ret = Int32.MinValue;
             short[] data = new short[2];
-            UInt16 start = 0x384A;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_INSPEC_MOTOR_SPEED_H;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = ((UInt16)data[0] << 16) + (UInt16)data[1];
@@ -2770,7 +2769,7 @@ namespace RobotHandLib
         {
             Int32 ret = Int32.MinValue;
             short[] data = new short[2];
-            UInt16 start = 0x384C;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_INSPEC_MOTOR_POSITION_H;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = ((UInt16)data[0] << 16) + (UInt16)data[1];
@@ -2781,7 +2780,7 @@ namespace RobotHandLib
         {
             Int32 ret = Int32.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x3850;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_INSPEC_HAND_MECH_ANGLE;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = data[0];
@@ -2793,7 +2792,7 @@ namespace RobotHandLib
         {
             Int32 ret = Int32.MinValue;
             short[] data = new short[1];
-            UInt16 start = 0x3851;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_INSPEC_HAND_ELEC_ANGLE;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
                 ret = data[0];
@@ -2804,7 +2803,7 @@ namespace RobotHandLib
         public bool inspec_FixOperateAngle(short degree)
         {
             short[] data = new short[1];
-            UInt16 start = 0x3860;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_INSPEC_FIX_HOME_POS;
 
             data[0] = degree;
 

@@ -46,10 +46,10 @@ namespace RobotHandLib
         public UInt16 stateHome;
 
         public HandMotionState() {
-	        stateFree = 0xFFFF;
-	        stateHold = 0xFFFF;
-	        stateDrive = 0xFFFF;
-	        stateHome = 0xFFFF;
+	        stateFree = HandValues.NgUShort;
+	        stateHold = HandValues.NgUShort;
+	        stateDrive = HandValues.NgUShort;
+	        stateHome = HandValues.NgUShort;
         }
     }
 

@@ -58,11 +58,11 @@ namespace RobotHandLib
         public HandCurrentInfo() {
             // short.MinValue is the "no reading" marker, so it cannot double as a real
             // measurement.
-            permillTrq = -32768;
-            permillSpd = -32768;
-            permillPos = -32768;
-            voltage = -32768;
-            temperature = -32768;
+            permillTrq = HandValues.NgShort;
+            permillSpd = HandValues.NgShort;
+            permillPos = HandValues.NgShort;
+            voltage = HandValues.NgShort;
+            temperature = HandValues.NgShort;
         }
     }
 
@@ -76,9 +76,9 @@ namespace RobotHandLib
         public Int16 permillPos;
 
         public HandTargetInfo() {
-            permillTrq = -32768;
-            permillSpd = -32768;
-            permillPos = -32768;
+            permillTrq = HandValues.NgShort;
+            permillSpd = HandValues.NgShort;
+            permillPos = HandValues.NgShort;
 
         }
     }
@@ -96,7 +96,7 @@ namespace RobotHandLib
         public Int32 posError;
 
         public HandMotorInfo() {
-            statusBits = 0xFFFFFFFF;
+            statusBits = HandValues.NgUInt;
             torque = Int32.MinValue;
             speed = Int32.MinValue;
             position = Int32.MinValue;
@@ -138,9 +138,9 @@ namespace RobotHandLib
         public Int32 fullStrokePulse;
 
         public HandProfileInfo() {
-            targetHz = 0xFFFFFFFF;
-            accelHz = 0xFFFFFFFF;
-            decelHz = 0xFFFFFFFF;
+            targetHz = HandValues.NgUInt;
+            accelHz = HandValues.NgUInt;
+            decelHz = HandValues.NgUInt;
             fullStrokePulse = Int32.MinValue;
         }
     }
@@ -159,12 +159,12 @@ namespace RobotHandLib
         public Int16 second;
 
         public RomDateInfo() {
-            year = -32768;
-            month = -32768;
-            day = -32768;
-            hour = -32768;
-            minute = -32768;
-            second = -32768;
+            year = HandValues.NgShort;
+            month = HandValues.NgShort;
+            day = HandValues.NgShort;
+            hour = HandValues.NgShort;
+            minute = HandValues.NgShort;
+            second = HandValues.NgShort;
         }
     }
 
@@ -199,10 +199,10 @@ namespace RobotHandLib
         public Int16 dio4;
 
         public PortFunctionInfo() {
-            dio1 = -32768;
-            dio2 = -32768;
-            dio3 = -32768;
-            dio4 = -32768;
+            dio1 = HandValues.NgShort;
+            dio2 = HandValues.NgShort;
+            dio3 = HandValues.NgShort;
+            dio4 = HandValues.NgShort;
         }
     }
 
@@ -220,10 +220,10 @@ namespace RobotHandLib
         public Int16 in4;
 
         public InputDeviceStatus() {
-            in1 = -32768;
-            in2 = -32768;
-            in3 = -32768;
-            in4 = -32768;
+            in1 = HandValues.NgShort;
+            in2 = HandValues.NgShort;
+            in3 = HandValues.NgShort;
+            in4 = HandValues.NgShort;
         }
     }
 
@@ -235,10 +235,10 @@ namespace RobotHandLib
         public Int16 sensor3;
 
         public HandSensorInfo() {
-            sensor0 = -32768;
-            sensor1 = -32768;
-            sensor2 = -32768;
-            sensor3 = -32768;
+            sensor0 = HandValues.NgShort;
+            sensor1 = HandValues.NgShort;
+            sensor2 = HandValues.NgShort;
+            sensor3 = HandValues.NgShort;
         }
     }
 
@@ -273,7 +273,7 @@ namespace RobotHandLib
         public Int32 decelRate;
 
         public ForceSpeedValues() {
-            enable = -32768;
+            enable = HandValues.NgShort;
             type = 0;
             speedPps = Int32.MinValue;
             accelRate = Int32.MinValue;
@@ -290,10 +290,10 @@ namespace RobotHandLib
         public Int16 deviation;
 
         public MotorRotateTestValues() {
-            currPermill = -32768;
-            spedPermill = -32768;
-            moveWidthPls = -32768;
-            deviation = -32768;
+            currPermill = HandValues.NgShort;
+            spedPermill = HandValues.NgShort;
+            moveWidthPls = HandValues.NgShort;
+            deviation = HandValues.NgShort;
         }
     }
 

@@ -16,8 +16,8 @@ namespace RobotHandLib
         public float GetAve(ref int[] table, int length) {
 		float	tmp = 0;	float	out_value = 0.0f;
 
-		for (int i = 0; i<length; i++) { tmp += (float)table[i]; }
-		if (length>0) { out_value = tmp / (float)(length); } else { out_value = 0; }
+		for (int i = 0; i<length; i++) { tmp += table[i]; }
+		if (length>0) { out_value = tmp / length; } else { out_value = 0; }
 		return(out_value);
         }
 
@@ -26,7 +26,7 @@ namespace RobotHandLib
             float tmp = 0; float out_value = 0.0f;
 
             for (int i = 0; i < length; i++) { tmp += (float)table[i]; }
-            if (length > 0) { out_value = tmp / (float)(length); } else { out_value = 0; }
+            if (length > 0) { out_value = tmp / length; } else { out_value = 0; }
             return (out_value);
         }
 
@@ -37,9 +37,9 @@ namespace RobotHandLib
 
             // Divides by length (population variance). For example, {1,3} gives a mean of 2 and a
             // variance of 1.
-            for (int i = 0; i < length; i++) { tmp += (float)(Math.Pow((double)(table[i] - ave), 2)); }
+            for (int i = 0; i < length; i++) { tmp += (float)(Math.Pow(table[i] - ave, 2)); }
             // Length 0 gives 0/0, which is NaN, not 0 as in GetAve.
-            out_value = tmp / (float)(length);
+            out_value = tmp / length;
             return out_value;
         }
 
@@ -49,7 +49,7 @@ namespace RobotHandLib
             double tmp = 0; double out_value = 0.0;
 
             for (int i = 0; i < length; i++) { tmp += Math.Pow((table[i] - ave), 2); }
-            out_value = tmp / (double)(length);
+            out_value = tmp / length;
             return (float)out_value;
         }
 

@@ -12,9 +12,9 @@ namespace LogViewer
     /// </summary>
     public static Log parse(string line)
     {
-      Log logger = new Log();
+      Log log = new Log();
 
-      logger.Source = line;
+      log.Source = line;
 
       // "$"始まりの書式 ($I $E $W ****)
       if (line.StartsWith("$"))
@@ -23,36 +23,35 @@ namespace LogViewer
 
         if (pStart > 0)
         {
-          string pType = line.Substring(0, pStart);
-          logger.Type = pType ;
+          log.Type = line.Substring(0, pStart);
 
           string pRest = line.Substring(pStart + 1);
           pStart = pRest.IndexOf(" ");
           if (pStart < 0)
           {
-                    logger.Tag = "";
+                    log.Tag = "";
           }
           else
           {
-                    logger.Tag = pRest.Substring(0, pStart);
+                    log.Tag = pRest.Substring(0, pStart);
           }
           // When no second space exists pStart is -1, so Substring(0) keeps the whole rest as
           // Message.
-          logger.Message = pRest.Substring(pStart + 1);
+          log.Message = pRest.Substring(pStart + 1);
 
         }
         else
         {
-          logger.Message = line;
+          log.Message = line;
         }
 
       }
       else
       {
-        logger.Message = line;
+        log.Message = line;
       }
 
-      return logger;
+      return log;
     }
 
 

@@ -23,10 +23,10 @@ namespace LogViewer
           string time = line.Substring(0, pos);
           string source = line.Substring(pos + 1);
 
-          Log mLogger = LogParser.parse(source);
-          mLogger.Time = time;
+          Log log = LogParser.parse(source);
+          log.Time = time;
 
-          logs.Add(mLogger);
+          logs.Add(log);
         }
 
       }

@@ -18,9 +18,7 @@ namespace LogViewer
       {
         foreach(Log log in logs)
         {
-          string s = "";
-          s += log.Time + "," + log.Source;
-                    sw.WriteLine(s);
+          sw.WriteLine(log.Time + "," + log.Source);
         }
       }
 
@@ -39,9 +37,7 @@ namespace LogViewer
         {
           if(log.Type == "$L")
           {
-          string s = "";
-          s += log.Time + "," + log.Message;
-                    sw.WriteLine(s);
+            sw.WriteLine(log.Time + "," + log.Message);
           }
         }
       }
@@ -58,9 +54,7 @@ namespace LogViewer
       {
         foreach(Log log in logs)
         {
-          string s = "";
-          s += log.Source;
-          sw.WriteLine(s);
+          sw.WriteLine(log.Source);
         }
       }
 

@@ -38,7 +38,7 @@ namespace Communication.Devices
       {
         // An UnauthorizedAccessException means the port is already in use and an IOException means
         // it does not exist; each case shows its own message.
-        mSerialPort.Open();;
+        mSerialPort.Open();
         if (mSerialPort.IsOpen)
         {
           // The handler is added on every successful Open, so calling Open again after Close would
@@ -46,8 +46,7 @@ namespace Communication.Devices
           mSerialPort.DataReceived += new SerialDataReceivedEventHandler(mSerialPort_DataReceived);
           if (CommStateChanged != null)
           {
-            string portPram = ToString();
-            CommStateChanged(new CommStateChangedEventArgs(mSerialPort.PortName, true, portPram));
+            CommStateChanged(new CommStateChangedEventArgs(mSerialPort.PortName, true, ToString()));
           }
         }
         // Returns true even when IsOpen is false and no event was raised.
@@ -116,7 +115,6 @@ namespace Communication.Devices
     {
       // Runs on a SerialPort worker thread, so DataReceived subscribers that touch controls must
       // marshal to the UI thread.
-      SerialPort rcvUart = (SerialPort)sender;
 
       // バイト数を取得
       int bytes = mSerialPort.BytesToRead;

@@ -13,13 +13,13 @@ namespace CyroTia
         /// Read Point or connection Properties from CSV file
         /// </summary>
         /// <param name="filePath"></param>
-        /// <param name="pacTable"></param>
+        /// <param name="pointTable"></param>
         /// <param name="prop"></param>
-        public static void ReadCsvFile(string filePath, out PointTable pacTable, out HandProperties prop)
+        public static void ReadCsvFile(string filePath, out PointTable pointTable, out HandProperties prop)
         {
             // Both outputs stay null when the file is missing, so callers must check them before
             // use.
-            pacTable = null;
+            pointTable = null;
             prop = null;
             if (!File.Exists(filePath))
             {
@@ -62,20 +62,20 @@ namespace CyroTia
                         }
                     }
 
-                    PointParam pac = new RobotHandLib.PointParam();
-                    pac.ReflectParamFromModbusParam(row, param);
-                    table.List[row] = pac;
+                    PointParam point = new RobotHandLib.PointParam();
+                    point.ReflectParamFromModbusParam(row, param);
+                    table.List[row] = point;
 
                 }
 
-                pacTable = table;
+                pointTable = table;
 
                 // Skips the blank separator line that WriteCsvFile puts before the properties block.
                 line = sr.ReadLine();//Line space
            
                 //Read HandProperties
                 line = sr.ReadLine();//Title
-                // When the file ends after the point rows, pacTable is returned but prop stays null.
+                // When the file ends after the point rows, pointTable is returned but prop stays null.
                 if (line!=null)
                 {
 
@@ -159,10 +159,10 @@ namespace CyroTia
             }
             sw.WriteLine(line.ToString());
             line.Length = 0;
-            foreach (var var in table.List)
+            foreach (var point in table.List)
             {
-                short[] param=var.ToModbusArray();
-                line.Append(var.Index + ",");
+                short[] param=point.ToModbusArray();
+                line.Append(point.Index + ",");
                 for (int col = 0; col < param.Length; col++)
                 {
                     line.Append(param[col] + ",");

@@ -131,7 +131,6 @@ namespace CyroTia
 
 
                 }
-                sr.Close();
             }
         }
 

@@ -123,10 +123,31 @@ public class CyroTiaTests
         Assert.Equal(640, readTable.List[1].Position);
         Assert.Null(readProp);
 
+        File.WriteAllText(file, "");
+        HandDataStore.ReadCsvFile(file, out readTable, out readProp);
+        Assert.Null(readTable);
+        Assert.Null(readProp);
+
         File.Delete(file);
         HandDataStore.ReadCsvFile(file, out readTable, out readProp);
         Assert.Null(readTable);
         Assert.Null(readProp);
+    }
+
+    [Fact]
+    public void CsvFileWithShortRowsKeepsTheRest()
+    {
+        string file = Path.GetTempFileName();
+        File.WriteAllText(file, "-\n0,640\n" + string.Concat(Enumerable.Repeat("1\n", 7)) + "\nBaudrate\n6,3\n");
+        PointTable readTable;
+        HandProperties readProp;
+
+        HandDataStore.ReadCsvFile(file, out readTable, out readProp);
+        Assert.Equal(640, readTable.List[0].Position);
+        Assert.Equal(0, readTable.List[0].GripErrorHigh);
+        Assert.Equal(HandProperties.slaveId.ID_3, readProp.Slaveid);
+        Assert.Equal(new HandProperties().Terminal, readProp.Terminal);
+        File.Delete(file);
     }
 
     [Fact]

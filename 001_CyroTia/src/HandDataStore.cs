@@ -17,8 +17,8 @@ namespace CyroTia
         /// <param name="prop"></param>
         public static void ReadCsvFile(string filePath, out PointTable pointTable, out HandProperties prop)
         {
-            // Both outputs stay null when the file is missing, so callers must check them before
-            // use.
+            // Both outputs stay null when the file is missing or empty, so callers must check them
+            // before use.
             pointTable = null;
             prop = null;
             if (!File.Exists(filePath))
@@ -33,6 +33,10 @@ namespace CyroTia
             {
                 //Read title
                 string line = sr.ReadLine();
+                if (line == null)
+                {
+                    return;
+                }
                 char[] seps = new char[] { ',' };
                 string[] elems = line.Split(seps);
 
@@ -49,12 +53,14 @@ namespace CyroTia
                         break;
                     }
                     elems = line.Split(seps);
+                    // A short row is padded with empty cells, which stay 0 as below.
+                    Array.Resize(ref elems, Math.Max(elems.Length, PointParam.PARAMS + 1));
                     paramValue = 0;
                     short[] param =new short[ PointParam.PARAMS];
                     for (byte col = 0; col < PointParam.PARAMS; col++)
                     {
                         // Column 0 holds the row index written by WriteCsvFile, so parameters start at
-                        // column 1. A cell that fails to parse stays 0.
+                        // column 1. A cell that is empty or fails to parse stays 0.
                         if (int.TryParse(elems[col + 1], out paramValue))
                         {
                             // The cast keeps only the low 16 bits, e.g. 70000 becomes 4464.
@@ -88,6 +94,8 @@ namespace CyroTia
                     {
 
                         elems = line.Split(seps);
+                        // A short line is padded to the eight columns with empty cells.
+                        Array.Resize(ref elems, Math.Max(elems.Length, 8));
 
                         // Column order must match the header written by WriteCsvFile. The enum cast does
                         // not check range, so an unknown number is stored as is.

@@ -2701,9 +2701,7 @@ namespace RobotHandLib
         public bool inspec_SaveMemory(short id)
         {
             short[] data = new short[1];
-            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_INSPEC_LED_ENABLE;
-            // Register 0x3828, which lies past the blink channels starting at 0x3820.
-            start += 8;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_INSPEC_MEMORY_INIT;
             data[0] = id;
 
             return WriteRegister(ID, start, (UInt16)data.Length, data);
@@ -2711,9 +2709,7 @@ namespace RobotHandLib
         public bool inspec_EraseMemory(short id)
         {
             short[] data = new short[1];
-            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_INSPEC_LED_ENABLE;
-            // Register 0x3829.
-            start += 9;
+            UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_INSPEC_MEMORY_ERASE;
             data[0] = id;
 
             return WriteRegister(ID, start, (UInt16)data.Length, data);

@@ -215,8 +215,7 @@ namespace RobotHandLib
         {
             short[] data = new short[1];
             UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_OPERATION;  //!< サーボＯｎ処理レジ
-            int add = (!isOn ? HandOperationCode.ServoFree : HandOperationCode.ServoHold);
-            data[0] = (short)add;
+            data[0] = (short)(!isOn ? HandOperationCode.ServoFree : HandOperationCode.ServoHold);
 
             return WriteSingleRegister(ID, start, 1, data);
         }
@@ -228,8 +227,7 @@ namespace RobotHandLib
         {
             short[] data = new short[1];
             UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_OPERATION;  //!< サーボＯｎ処理レジ
-            int add = HandOperationCode.HomeReturn;
-            data[0] = (short)add;
+            data[0] = HandOperationCode.HomeReturn;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
         }
@@ -242,8 +240,7 @@ namespace RobotHandLib
         {
             short[] data = new short[1];
             UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_OPERATION;  //!< サーボＯｎ処理レジ
-            int add = HandOperationCode.StartHand00 + num;
-            data[0] = (short)add;
+            data[0] = (short)(HandOperationCode.StartHand00 + num);
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
         }
@@ -255,8 +252,7 @@ namespace RobotHandLib
         {
             short[] data = new short[1];
             UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_OPERATION;  //!< サーボＯｎ処理レジ
-            int add = HandOperationCode.Stop;
-            data[0] = (short)add;
+            data[0] = HandOperationCode.Stop;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
         }
@@ -269,12 +265,12 @@ namespace RobotHandLib
         {
             short[] data = new short[1];
             UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_OPERATION;  //!< サーボＯｎ処理レジ
-            int add = 0x00D0;
+            int code = 0x00D0;
             if (ena)
             {
-                add++;
+                code++;
             }
-            data[0] = (short)add;
+            data[0] = (short)code;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
         }
@@ -1503,8 +1499,7 @@ namespace RobotHandLib
         {
             short[] data = new short[1];
             UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_RESET_ALARM;
-            int add = 0x0000;
-            data[0] = (short)add;
+            data[0] = 0;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
         }

@@ -524,14 +524,14 @@ namespace RobotHandLib
         /// <returns></returns>
         public short GetPowerOnHomeReturnEnable()
         {
-            short perm = short.MinValue;
+            short ret = short.MinValue;
             short[] data = new short[1];
             UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_POWER_ON_HOME_RETURN;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
-                perm = data[0];
+                ret = data[0];
             }
-            return perm;
+            return ret;
         }
 
         /// <summary>
@@ -612,14 +612,14 @@ namespace RobotHandLib
         /// <returns></returns>
         public short GetHomeReturnDirection()
         {
-            short perm = short.MinValue;
+            short ret = short.MinValue;
             short[] data = new short[1];
             UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_HOME_DIRECTION;
             if (ReadHoldingRegister(ID, start, (UInt16)data.Length, ref data))
             {
-                perm = data[0];
+                ret = data[0];
             }
-            return perm;
+            return ret;
         }
 
         /// <summary>
@@ -875,13 +875,13 @@ namespace RobotHandLib
         /// <summary>
         /// 過負荷防止機能パラメータ(1)チャタリングがないか監視する時間
         /// </summary>
-        /// <param name="sec"></param>
+        /// <param name="msec"></param>
         /// <returns></returns>
-        public bool SetParamHandTorqueDownMilliSecond(int sec)
+        public bool SetParamHandTorqueDownMilliSecond(int msec)
         {
             short[] data = new short[1];
             UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_TORQUE_DOWN_MILLI_SECOND;
-            data[0] = (short)sec;
+            data[0] = (short)msec;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
         }
@@ -960,13 +960,13 @@ namespace RobotHandLib
         /// <summary>
         /// 過負荷防止機能パラメータ(2)加速時に過電流検出する時間
         /// </summary>
-        /// <param name="sec"></param>
+        /// <param name="msec"></param>
         /// <returns></returns>
-        public bool SetParamHandHighPowerStartMilliSecond(int sec)
+        public bool SetParamHandHighPowerStartMilliSecond(int msec)
         {
             short[] data = new short[1];
             UInt16 start = (UInt16)EN_HAND_MODBUS_RW_MAP.REG_ADRS_HIGH_POWER_START_MSEC;
-            data[0] = (short)sec;
+            data[0] = (short)msec;
 
             return WriteSingleRegister(ID, start, (UInt16)data.Length, data);
         }

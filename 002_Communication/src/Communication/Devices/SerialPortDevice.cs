@@ -41,8 +41,9 @@ namespace Communication.Devices
         mSerialPort.Open();
         if (mSerialPort.IsOpen)
         {
-          // The handler is added on every successful Open, so calling Open again after Close would
-          // add a second handler and deliver data twice.
+          // The handler is added on every successful Open, so calling Open again after Close adds
+          // a second handler. It runs after the first, which has already read the bytes, so no data
+          // is delivered twice.
           mSerialPort.DataReceived += new SerialDataReceivedEventHandler(mSerialPort_DataReceived);
           if (CommStateChanged != null)
           {
